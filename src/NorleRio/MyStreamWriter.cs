@@ -38,7 +38,10 @@ namespace NorleRio
             {
                 crc = CRC16.CRC16_single(crc, b);
             }
-            base.WriteLine(value);
+            // The text and the line break are written apart, so that a base WriteLine that calls
+            // Write(string) again does not add the text to the checksum twice.
+            base.Write(value);
+            base.WriteLine();
         }
         
 

@@ -1,0 +1,8 @@
+namespace NorleRio
+{
+    public enum SignType
+    {
+        Scrolling,
+        Rolling
+    }
+}

@@ -1,0 +1,10 @@
+namespace RoadAlertManager
+{
+    public enum Direction
+    {
+        Left,
+        Right,
+        Up,
+        Down
+    }
+}

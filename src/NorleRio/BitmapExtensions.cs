@@ -80,6 +80,7 @@ namespace NorleRio
             Font temp = new Font(font.FontFamily, 11, font.Style, GraphicsUnit.Pixel);
             
             gfx.DrawString(c, temp, Brushes.Black, new PointF(0, 0));          
+            temp.Dispose();
             gfx.Dispose();
         }
 
@@ -176,22 +177,23 @@ namespace NorleRio
 
             border.topY = tightestCommonBorder.topY;
             border.bottomY = tightestCommonBorder.bottomY;
-            if (border.bottomY - border.topY < 11 || border.bottomY - border.topY > 11)
+            if (border.bottomY - border.topY < 11-1 || border.bottomY - border.topY > 11-1)
             {
                 border.bottomY = 11-1 + border.topY;
             }
-            if ((border.bottomY + border.topY) > bitmapOriginal.Height)
+            if (border.bottomY >= bitmapOriginal.Height)
             {
                border.topY = bitmapOriginal.Height-11;
+               border.bottomY = 11-1 + border.topY;
             }
 
             // Caps the width at 16 columns: leftX 2 and rightX 20 become rightX 17.
-            if ((border.rightX - border.leftX) > 16)
+            if ((border.rightX - border.leftX) + 1 > 16)
             {
                 border.rightX = 16-1 + border.leftX;
             }
             
-            if ((border.topY + border.bottomY) > bitmapOriginal.Height)
+            if (border.topY < 0)
             {
                 return null;
             }

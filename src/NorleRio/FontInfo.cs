@@ -119,6 +119,8 @@ namespace NorleRio
             {
                 if (cgi.NewlyGenerated || generateAll)
                 {
+                    if (cgi.bitmapOriginal != null)
+                        cgi.bitmapOriginal.Dispose();
                     cgi.bitmapOriginal = new Bitmap(boundingSize.Width, boundingSize.Height);
                     cgi.bitmapOriginal.CharacterToBitmap(cgi.character, font);
                 }
@@ -133,6 +135,8 @@ namespace NorleRio
             {
                 if (cgi.NewlyGenerated || generateAll)
                 {
+                    if (cgi.bitmapToGenerate != null)
+                        cgi.bitmapToGenerate.Dispose();
                     cgi.bitmapToGenerate = cgi.bitmapOriginal.Manipulate(border, WidthOfSpace, cgi.bitmapOriginal.Height);
                     if (cgi.bitmapToGenerate == null)
                     {

@@ -137,7 +137,7 @@ namespace RoadAlertManager.Tests
         [Fact]
         public void RegenerateWithTooSmallAFontShowsTheError()
         {
-            font = Ui.Font(8);
+            font = Ui.Font(6);
             using (frmEditCharacters form = Open(Ui.Message(SignType.Scrolling, false, "AB")))
             using (Dialogs dialogs = new Dialogs())
             {

@@ -25,12 +25,19 @@ namespace RoadAlertManager.Tests
             Assert.Equal(b.Concat(a), f.GenerateIntArray("AB", true));
             // A character with no glyph adds no columns.
             Assert.Equal(a, f.GenerateIntArray("A?", false));
+            // Ink from the ring of Å down to the tail of g spans 12 rows; the cell keeps 11.
+            Assert.True(f.GenerateFromString("\u00c5g", false));
+            Assert.Equal(11, f.FindByCharacter('g').bitmapToGenerate.Height);
         }
 
         [Fact]
-        public void TooSmallAFontDoesNotGenerate()
+        public void OnlyAFontWhoseCellIsUnderElevenRowsIsTooSmall()
         {
-            Assert.False(Ui.Font(8).GenerateFromString("AB", false));
+            // The ink starts 4 rows down. At 10 points the 17-row cell holds the 11 rows from
+            // there; at 8 points the cell is 13 rows, so they move up; at 6 points it is 10 rows.
+            Assert.True(Ui.Font(10).GenerateFromString("AB", false));
+            Assert.True(Ui.Font(8).GenerateFromString("AB", false));
+            Assert.False(Ui.Font(6).GenerateFromString("AB", false));
         }
 
         [Fact]

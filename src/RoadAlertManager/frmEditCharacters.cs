@@ -115,13 +115,13 @@ namespace RoadAlertManager
                 currSign = (SignMesg)lstMessageList.SelectedItems[0].Tag;
                 bMapSign1.RightToLeft = currSign.RightToLeft ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
                 string text = currSign.Lines[rollLine];
-                int width = 0;
+                int width = -1;
                 foreach (char chr in text)
                 {
-                    // Characters are packed with one blank column between them. The gap is added
-                    // only before the second and later characters. Example: widths 5, 5 and 6 give
+                    // Characters are packed with one blank column between them. Starting at -1
+                    // drops the gap before the first character. Example: widths 5, 5 and 6 give
                     // 5+1+5+1+6 = 18 columns.
-                    if (width > 0) width++;
+                    width++;
                     CharacterGenerationInfo info = fontInfo.FindByCharacter(chr);
                     // Characters missing from the font add no width here, but they still get a
                     // separator gap. The drawing loops below do the same, so the bitmap stays wide
@@ -248,7 +248,8 @@ namespace RoadAlertManager
                 int y = 10;
                 // Clears the previous editor, so only one BMapEditor is wired to BitChanged at a
                 // time.
-                pnlGenerated.Controls.Clear();
+                while (pnlGenerated.Controls.Count > 0)
+                    pnlGenerated.Controls[0].Dispose();
 
                 Label lbl = new Label();
                 lbl.Location = new Point(x, y);

@@ -155,7 +155,7 @@ namespace RoadAlertManager
             int lineWidth;
             String strMsg = String.Empty;
 
-            if (txtInputText.Text.Trim().Length > 0)
+            if ((txtInputText.Text + txtInputText2.Text + txtInputText3.Text).Trim().Length > 0)
             {
 
                 if (radRolling.Checked == true)

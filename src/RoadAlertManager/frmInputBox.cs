@@ -155,7 +155,7 @@ namespace RoadAlertManager
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (!isAlphaNumeric(txtName.Text))
+            if (txtName.Text.Trim().Length == 0 || !isAlphaNumeric(txtName.Text))
             {
                 MessageBox.Show("Name must contain only letters and numbers", "Invalid Name", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -56,6 +56,12 @@ namespace RoadAlertManager.Tests
                 Ui.Get<ListView>(form, "lstMessageList").Items[0].Selected = true;
                 Ui.Click(form, "btnDeleteMessage");
                 Assert.Equal("ROAD", sign.signMesgs.Single().Lines[0]);
+
+                // A rolling message may leave its first box blank.
+                Ui.Get<RadioButton>(form, "radRolling").Checked = true;
+                Type(form, "", "SLOW");
+                Ui.Click(form, "btnAddUpdate");
+                Assert.Equal("SLOW", sign.signMesgs.Last().Lines[0]);
             }
         }
 

@@ -337,7 +337,7 @@ namespace RoadAlertManager
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Road Alert Sign Editor";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmEditSign_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmEditSign_FormClosing);
             this.grpMessageInput.ResumeLayout(false);
             this.grpMessageInput.PerformLayout();

@@ -23,7 +23,7 @@ namespace RoadAlertManager
             WindowGeometry.GeometryFromString(Properties.Settings.Default.WindowEditSign, this);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmEditSign_Load(object sender, EventArgs e)
         {
             string FormName = "New";
 

@@ -39,7 +39,6 @@ namespace NorleRio
         public static void CharacterToBitmapOld(this Bitmap outputBitmap, char character, Font font)
         {
             string c = character.ToString();
-            int height = outputBitmap.Height;
             Graphics gfx = Graphics.FromImage(outputBitmap);
             gfx.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
             gfx.SmoothingMode = SmoothingMode.AntiAlias;
@@ -71,7 +70,6 @@ namespace NorleRio
         {
             string c = character.ToString();
 
-            int height = outputBitmap.Height;
             Graphics gfx = Graphics.FromImage(outputBitmap);
             // Single-bit rendering leaves pixels either pure black or untouched, which the exact
             // black test relies on.

@@ -46,7 +46,7 @@ namespace RoadAlertManager.Tests
 
         public static void Click(object owner, string field)
         {
-            object control = owner.GetType().GetField(field, Any).GetValue(owner);
+            object control = Get<object>(owner, field);
             if (control is ToolStripItem)
                 ((ToolStripItem)control).PerformClick();
             else
